@@ -6,5 +6,5 @@ namespace Blend.xPlatform.Win32
     /// Sort comparison over two element pointers; sign of the result gives their order.
     /// </summary>
     [Serializable]
-    public delegate int _compare_routine(IntPtr first, IntPtr last);
+    public delegate int _compare_routine(IntPtr first, IntPtr second);
 }
